@@ -1,0 +1,28 @@
+using System;
+
+namespace Torvorio.DATA_FILES
+{
+    /// <summary>
+    /// Index, Job and OptCount are fields rather than properties. Items holds 12 entries, and the
+    /// option arrays hold 11 each.
+    /// </summary>
+    public class SetItemLod : BaseLod
+    {
+        [LodInt]
+        public int Index;
+        [LodInt]
+        public int Job;
+        [LodInt]
+        public int OptCount;
+        [LodIntArray(12)]
+        public int[] Items { get; set; }
+        [LodIntArray(11)]
+        public int[] WearCounts { get; set; }
+        [LodIntArray(11)]
+        public int[] OptTypes { get; set; }
+        [LodIntArray(11)]
+        public int[] OptIdxs { get; set; }
+        [LodIntArray(11)]
+        public int[] OptLevels { get; set; }
+    }
+}
