@@ -541,4 +541,38 @@ namespace Torvorio.DATA_FILES {
         public cRotationKeyFrame[] Rotations { get; set; }
 
     }
+
+    public class cPositionKeyFrame {
+        public short Frame { get; set; }
+        public short Flags { get; set; }
+        public float x { get; set; }
+        public float y { get; set; }
+        public float z { get; set; }
+
+        public cPositionKeyFrame(short frame, short flags, float x, float y, float z) {
+            Frame = frame;
+            Flags = flags;
+            this.x = x;
+            this.y = y;
+            this.z = z;
+        }
+    }
+
+    public class cRotationKeyFrame {
+        public short Frame { get; set; }
+        public short Flags { get; set; }
+        public float w { get; set; }
+        public float x { get; set; }
+        public float y { get; set; }
+        public float z { get; set; }
+
+        public cRotationKeyFrame(short frame, short flags, float w, float x, float y, float z) {
+            Frame = frame;
+            Flags = flags;
+            this.w = w;
+            this.x = x;
+            this.y = y;
+            this.z = z;
+        }
+    }
 }

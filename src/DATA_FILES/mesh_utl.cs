@@ -82,6 +82,10 @@ namespace Torvorio.DATA_FILES
         public byte[] Name { get; set; }
     }
 
+    public class tTextCoord
+    {
+    }
+
     /// <summary>
     /// Clase que contiene su header e imagen(data).
     /// </summary>
@@ -90,6 +94,10 @@ namespace Torvorio.DATA_FILES
         public tHeader Header { get; set; }
 
         public byte[][] imageData { get; set; }
+    }
+
+    public class tHeader
+    {
     }
 
 }

@@ -19,4 +19,8 @@ namespace Torvorio.DATA_FILES
 
         }
     }
+
+    public class smcObject
+    {
+    }
 }
