@@ -79,11 +79,10 @@ namespace Torvorio.DATA_FILES
         [LodInt]
         public int Flag { get; set; }
         /// <summary>
-        /// The marker declares four stages, but the property holds only a single BigpetEv rather
-        /// than an array.
+        /// The four evolution stages, with no count before them.
         /// </summary>
         [LodStruct(4, typeof(BigpetEv))]
-        public BigpetEv Evs { get; set; }
+        public BigpetEv[] Evs { get; set; }
         [LodInt]
         public int MaxAccParam1 { get; set; }
         [LodInt]

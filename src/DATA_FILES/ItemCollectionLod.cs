@@ -19,10 +19,10 @@ namespace Torvorio.DATA_FILES
         [LodByte]
         public byte Unk { get; set; }
         /// <summary>
-        /// The marker declares seven entries, but the property holds only a single element.
+        /// Seven entries, with no count before them.
         /// </summary>
         [LodStruct(7, typeof(ItemCollectionNeedItem))]
-        public ItemCollectionNeedItem NeedItems { get; set; }
+        public ItemCollectionNeedItem[] NeedItems { get; set; }
     }
 
     /// <summary>

@@ -1,42 +1,38 @@
 namespace Torvorio.DATA_FILES
 {
-    /// <summary>
-    /// The properties carry no access modifier, so they are private and only reflection can set
-    /// them.
-    /// </summary>
     public class JewelComposLod : BaseLod
     {
         [LodInt]
-        int Level { get; set; }
+        public int Level { get; set; }
         [LodInt]
-        int NormalNasNeed { get; set; }
+        public int NormalNasNeed { get; set; }
         [LodInt]
-        int ChaosNasNeed { get; set; }
+        public int ChaosNasNeed { get; set; }
         [LodInt]
-        int NormalToChaosComposeProb { get; set; }
+        public int NormalToChaosComposeProb { get; set; }
         [LodInt]
-        int NormalComposeProb { get; set; }
+        public int NormalComposeProb { get; set; }
         [LodInt]
-        int ChaosComposeProb { get; set; }
+        public int ChaosComposeProb { get; set; }
         [LodInt]
-        int NormalPlus2Prob { get; set; }
+        public int NormalPlus2Prob { get; set; }
         [LodInt]
-        int ChaosPlus2Prob { get; set; }
+        public int ChaosPlus2Prob { get; set; }
         [LodInt]
-        int NormalPlus3Prob { get; set; }
+        public int NormalPlus3Prob { get; set; }
         [LodInt]
-        int ChaosPlus3Prob { get; set; }
+        public int ChaosPlus3Prob { get; set; }
         [LodInt]
-        int NormalMinus1Prob { get; set; }
+        public int NormalMinus1Prob { get; set; }
         [LodInt]
-        int ChaosMinus1Prob { get; set; }
+        public int ChaosMinus1Prob { get; set; }
         [LodInt]
-        int NormalMinus2Prob { get; set; }
+        public int NormalMinus2Prob { get; set; }
         [LodInt]
-        int ChaosMinus2Prob { get; set; }
+        public int ChaosMinus2Prob { get; set; }
         [LodInt]
-        int NormalMinus3Prob { get; set; }
+        public int NormalMinus3Prob { get; set; }
         [LodInt]
-        int ChaosMinus3Prob { get; set; }
+        public int ChaosMinus3Prob { get; set; }
     }
 }

@@ -13,7 +13,7 @@ namespace Torvorio.DATA_FILES
         COMBO,
         ITEM_EXCHANGE,
         ITEMALL,
-        ITEMCOLLECION,
+        ITEMCOLLECTION,
         ITEMFORTUNE,
         JEWELCOMPOS,
         MOBALL,

@@ -73,11 +73,11 @@ namespace Torvorio.DATA_FILES {
     /// </summary>
     public class ZoneFlagLod : BaseLod {
         [LodInt]
-        public int NpcId;
+        public int NpcId { get; set; }
         [LodLong]
-        public long Flag;
+        public long Flag { get; set; }
         [LodLong]
-        public long ExtraFlag;
+        public long ExtraFlag { get; set; }
     }
 
     /// <summary>

@@ -2,9 +2,6 @@ using System;
 
 namespace Torvorio.DATA_FILES
 {
-    /// <summary>
-    /// ObjectName carries a string marker but is declared as a single char.
-    /// </summary>
     public class RaidObjectListLod : BaseLod
     {
         [LodInt]
@@ -16,6 +13,6 @@ namespace Torvorio.DATA_FILES
         [LodInt]
         public int ObjectIdx { get; set; }
         [LodString]
-        public char ObjectName { get; set; }
+        public string ObjectName { get; set; }
     }
 }

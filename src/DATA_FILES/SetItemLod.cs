@@ -3,17 +3,16 @@ using System;
 namespace Torvorio.DATA_FILES
 {
     /// <summary>
-    /// Index, Job and OptCount are fields rather than properties. Items holds 12 entries, and the
-    /// option arrays hold 11 each.
+    /// Items holds 12 entries, and the option arrays hold 11 each.
     /// </summary>
     public class SetItemLod : BaseLod
     {
         [LodInt]
-        public int Index;
+        public int Index { get; set; }
         [LodInt]
-        public int Job;
+        public int Job { get; set; }
         [LodInt]
-        public int OptCount;
+        public int OptCount { get; set; }
         [LodIntArray(12)]
         public int[] Items { get; set; }
         [LodIntArray(11)]
