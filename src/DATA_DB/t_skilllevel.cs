@@ -150,7 +150,7 @@ namespace Torvorio.DATA_DB
             // This local connection hides the cnn field for the rest of this method, so the query
             // runs on a new Coneccion rather than the shared one.
             DATA_CNN.Coneccion cnn = new DATA_CNN.Coneccion(true);
-            Dt = cnn.Consulta(string.Format("Select * from t_skillLevel where a_level= {0}", t_skilllevel_a_level));
+            Dt = cnn.Consulta(string.Format("Select * from t_skilllevel where a_level= {0}", t_skilllevel_a_level));
             if (Dt.Rows.Count > 0)
             {
                 FilaActual = 0;
