@@ -9,11 +9,11 @@ namespace Torvorio.DATA_CNN
     /// </summary>
     public class IniFile
     {
-        public string path;
+        private string _path;
 
         public IniFile(string INIPath)
         {
-            path = INIPath;
+            _path = INIPath;
         }
 
         /// <summary>
@@ -23,7 +23,7 @@ namespace Torvorio.DATA_CNN
         public string IniReadValue(string Section, string Key)
         {
             string seccion = null;
-            foreach (string linea in File.ReadAllLines(path))
+            foreach (string linea in File.ReadAllLines(_path))
             {
                 string texto = linea.Trim();
                 if (texto.StartsWith("[") && texto.EndsWith("]"))
