@@ -167,7 +167,7 @@ namespace Torvorio.DATA_DB
             // load partway. Properties assigned before it keep the new row's values and the rest
             // keep the old row's.
             t_special_skill_a_name = (string)row["a_name_usa"];
-            t_special_skill_a_desc = (string)row["a_name_usa"];
+            t_special_skill_a_desc = (string)row["a_desc_usa"];
             t_special_skill_a_job = (int)row["a_job"];
             t_special_skill_a_type = Convert.ToInt32(row["a_type"]);
             t_special_skill_a_need_sskill = Convert.ToInt32(row["a_need_sskill"]);

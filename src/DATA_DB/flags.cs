@@ -107,12 +107,7 @@ namespace Torvorio.DATA_DB
             Castllan = 0x20000000,
 
             Letsparty = 0x40000000,
-            /// <summary>
-            /// As a long, -0x80000000 is -2147483648, which sets bit 31 and every bit above it. A
-            /// value holding Non_RVR therefore also tests true for Quest_Give through
-            /// Invisible_Custom.
-            /// </summary>
-            Non_RVR = -0x80000000,
+            Non_RVR = 0x80000000,
             Quest_Give = 0x100000000,
             Toggle = 0x200000000,
             Compose = 0x400000000,

@@ -305,6 +305,8 @@ namespace Torvorio.DATA_DB
             t_npc_a_descr_ita = (string)row["a_descr_ita"];
             t_npc_a_name_pld = (string)row["a_name_pld"];
             t_npc_a_descr_pld = (string)row["a_descr_pld"];
+            t_npc_a_name_rus = (string)row["a_name_rus"];
+            t_npc_a_descr_rus = (string)row["a_descr_rus"];
             t_npc_a_family = Convert.ToInt32(row["a_family"]);
             t_npc_a_skillmaster = Convert.ToInt32(row["a_skillmaster"]);
             t_npc_a_flag = Convert.ToInt32(row["a_flag"]);

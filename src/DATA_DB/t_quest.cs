@@ -169,10 +169,8 @@ namespace Torvorio.DATA_DB
             this.t_quest_a_index = (int)Fila["a_index"];
             this.t_quest_a_name = (string)Fila["a_name"];
             this.t_quest_a_desc = (string)Fila["a_desc"];
-            // a_desc2 and a_desc3 are both filled from a_desc, so all three properties end up
-            // equal after a load.
-            this.t_quest_a_desc2 = (string)Fila["a_desc"];
-            this.t_quest_a_desc3 = (string)Fila["a_desc"];
+            this.t_quest_a_desc2 = (string)Fila["a_desc2"];
+            this.t_quest_a_desc3 = (string)Fila["a_desc3"];
             // Read through Convert.ToInt32 so a narrower or unsigned column type is accepted. The
             // neighbouring direct (int) casts need exactly Int32.
             this.t_quest_a_type1 = Convert.ToInt32(Fila["a_type1"]);
@@ -265,8 +263,7 @@ namespace Torvorio.DATA_DB
             this.t_quest_a_opt_prize_plus4 = (int)Fila["a_opt_prize_plus4"];
             this.t_quest_a_opt_prize_plus5 = (int)Fila["a_opt_prize_plus5"];
             this.t_quest_a_opt_prize_plus6 = (int)Fila["a_opt_prize_plus6"];
-            // a_quest_flag is not assigned here, so t_quest_a_quest_flag keeps its default of 0
-            // after every load.
+            this.t_quest_a_quest_flag = (int)Fila["a_quest_flag"];
             this.t_quest_a_only_opt_prize = (int)Fila["a_only_opt_prize"];
             this.t_quest_a_start_give_item = (string)Fila["a_start_give_item"];
             this.t_quest_a_start_give_kindcount = (int)Fila["a_start_give_kindcount"];            

@@ -202,9 +202,7 @@ namespace Torvorio.DATA_DB
             t_skill_a_cd_fe2 = (string)row["a_cd_fe2"];
             t_skill_a_cd_fot = Convert.ToInt32(row["a_cd_fot"]);
             t_skill_a_cd_fos = Convert.ToInt32(row["a_cd_fos"]);
-            // Reads the a_cd_fos column, the same column converted to int on the line above, here
-            // unboxed as float.
-            t_skill_a_cd_os = (float)row["a_cd_fos"];
+            t_skill_a_cd_os = (float)row["a_cd_os"];
             t_skill_a_cd_ox = (float)row["a_cd_ox"];
             t_skill_a_cd_oz = (float)row["a_cd_oz"];
             t_skill_a_cd_oh = (float)row["a_cd_oh"];
@@ -229,8 +227,7 @@ namespace Torvorio.DATA_DB
             t_skill_a_cd_fe5 = (string)row["a_cd_fe5"];
             t_skill_a_cd_fot2 =Convert.ToInt32(row["a_cd_fot2"]);
             t_skill_a_cd_fos2 = Convert.ToInt32(row["a_cd_fos2"]);
-            // Reads a_cd_fos2, the same column converted to int on the line above.
-            t_skill_a_cd_os2 = (float)row["a_cd_fos2"];
+            t_skill_a_cd_os2 = (float)row["a_cd_os2"];
             t_skill_a_cd_ox2 = (float)row["a_cd_ox2"];
             t_skill_a_cd_oz2 = (float)row["a_cd_oz2"];
             t_skill_a_cd_oh2 = (float)row["a_cd_oh2"];

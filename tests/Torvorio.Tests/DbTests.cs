@@ -70,7 +70,7 @@ namespace Torvorio.Tests
         {
             var row = new t_special_skill();
             row.BuscarxSskID(100);
-            Assert.Equal(new object[] { 100, "Ñandú t_special_skill", 7001 }, new object[] { row.t_special_skill_a_index, row.t_special_skill_a_name, row.t_special_skill_a_job });
+            Assert.Equal(new object[] { 100, "Ñandú t_special_skill", "Desc", 7001 }, new object[] { row.t_special_skill_a_index, row.t_special_skill_a_name, row.t_special_skill_a_desc, row.t_special_skill_a_job });
             Assert.True(row.Siguiente());
             row.CompletarDatos();
             Assert.Equal("Ñandú t_special_skill 2", row.t_special_skill_a_name);
@@ -200,7 +200,9 @@ namespace Torvorio.Tests
         {
             var row = new t_item();
             row.BuscarxID(110);
-            Assert.Equal(new object[] { 110, "Ñandú t_item", 7101, 5000000010L }, new object[] { row.t_item_a_index, row.t_item_a_name, row.t_item_a_enable, row.t_item_a_flag });
+            Assert.Equal(new object[] { 110, "Ñandú t_item", 7101, 2147483658L }, new object[] { row.t_item_a_index, row.t_item_a_name, row.t_item_a_enable, row.t_item_a_flag });
+            var flag = (flags.ItemFlag)row.t_item_a_flag;
+            Assert.Equal(new[] { true, false }, new[] { flag.HasFlag(flags.ItemFlag.Non_RVR), flag.HasFlag(flags.ItemFlag.Quest_Give) });
             row.BuscarxID(-1);
             Assert.Empty(row.Dt.Rows);
         }
@@ -210,7 +212,7 @@ namespace Torvorio.Tests
         {
             var row = new t_npc();
             row.BuscarXID(111);
-            Assert.Equal(new object[] { 111, "Ñandú t_npc", 7111, 13.5f }, new object[] { row.t_npc_a_index, row.t_npc_a_name, row.t_npc_a_enable, row.t_npc_a_sight });
+            Assert.Equal(new object[] { 111, "Ñandú t_npc", 7111, 13.5f, "Имя", "Описание" }, new object[] { row.t_npc_a_index, row.t_npc_a_name, row.t_npc_a_enable, row.t_npc_a_sight, row.t_npc_a_name_rus, row.t_npc_a_descr_rus });
             Assert.True(row.Siguiente());
             row.CompletarDatos();
             Assert.Equal("Ñandú t_npc 2", row.t_npc_a_name);
@@ -311,6 +313,7 @@ namespace Torvorio.Tests
             var row = new t_quest();
             row.BuscarxID(120);
             Assert.Equal(new object[] { 120, "Ñandú t_quest", 7201, 5000000020L }, new object[] { row.t_quest_a_index, row.t_quest_a_name, row.t_quest_a_type1, row.t_quest_a_prize_data0 });
+            Assert.Equal(new object[] { "d1", "d2", "d3", 6 }, new object[] { row.t_quest_a_desc, row.t_quest_a_desc2, row.t_quest_a_desc3, row.t_quest_a_quest_flag });
             row.BuscarxID(-1);
             Assert.Empty(row.Dt.Rows);
         }
@@ -355,7 +358,7 @@ namespace Torvorio.Tests
         {
             var row = new t_skill();
             row.BuscarID(124);
-            Assert.Equal(new object[] { 124, "Ñandú t_skill", 7241, 26.5f }, new object[] { row.t_skill_a_index, row.t_skill_a_name, row.t_skill_a_job, row.t_skill_a_appRange });
+            Assert.Equal(new object[] { 124, "Ñandú t_skill", 7241, 26.5f, 3, 2.5f, 4, 3.5f }, new object[] { row.t_skill_a_index, row.t_skill_a_name, row.t_skill_a_job, row.t_skill_a_appRange, row.t_skill_a_cd_fos, row.t_skill_a_cd_os, row.t_skill_a_cd_fos2, row.t_skill_a_cd_os2 });
             row.BuscarID(-1);
             Assert.Empty(row.Dt.Rows);
         }

@@ -1,5 +1,5 @@
 -- Rows for the tests in DbTests.cs: each table's key, and one column of each type that its class reads.
-INSERT INTO t_special_skill (a_index, a_name_usa, a_job) VALUES (100, 'Ñandú t_special_skill', 7001);
+INSERT INTO t_special_skill (a_index, a_name_usa, a_desc_usa, a_job) VALUES (100, 'Ñandú t_special_skill', 'Desc', 7001);
 INSERT INTO t_special_skill (a_index, a_name_usa, a_job) VALUES (100, 'Ñandú t_special_skill 2', 7002);
 INSERT INTO t_special_skill (a_index, a_name_usa, a_job) VALUES (100, 'Ñandú t_special_skill 3', 7003);
 INSERT INTO t_string (a_index, a_string) VALUES (101, 'Ñandú t_string');
@@ -21,8 +21,8 @@ INSERT INTO t_attack_pet_exp (a_pet_index, a_max_acc_param1) VALUES (107, 7072);
 INSERT INTO t_attack_pet_exp (a_pet_index, a_max_acc_param1) VALUES (107, 7073);
 INSERT INTO t_fortune_data (a_skill_index, a_item_idx) VALUES (108, 7081);
 INSERT INTO t_fortune_head (a_item_idx, a_prob_type) VALUES (109, 7091);
-INSERT INTO t_item (a_index, a_name_usa, a_enable, a_flag) VALUES (110, 'Ñandú t_item', 7101, 5000000010);
-INSERT INTO t_npc (a_index, a_name, a_enable, a_sight) VALUES (111, 'Ñandú t_npc', 7111, 13.5);
+INSERT INTO t_item (a_index, a_name_usa, a_enable, a_flag) VALUES (110, 'Ñandú t_item', 7101, 2147483658);
+INSERT INTO t_npc (a_index, a_name, a_enable, a_sight, a_name_rus, a_descr_rus) VALUES (111, 'Ñandú t_npc', 7111, 13.5, 'Имя', 'Описание');
 INSERT INTO t_npc (a_index, a_name, a_enable, a_sight) VALUES (111, 'Ñandú t_npc 2', 7112, 13.5);
 INSERT INTO t_npc (a_index, a_name, a_enable, a_sight) VALUES (111, 'Ñandú t_npc 3', 7113, 13.5);
 INSERT INTO t_npc_drop_all (a_npc_idx, a_item_idx) VALUES (112, 7121);
@@ -35,13 +35,13 @@ INSERT INTO t_npc_regen_raid (a_index, a_zone_num, a_pos_x) VALUES (118, 7181, 2
 INSERT INTO t_option (a_type, a_name, a_index) VALUES (119, 'Ñandú t_option', 7191);
 INSERT INTO t_option (a_type, a_name, a_index) VALUES (119, 'Ñandú t_option 2', 7192);
 INSERT INTO t_option (a_type, a_name, a_index) VALUES (119, 'Ñandú t_option 3', 7193);
-INSERT INTO t_quest (a_index, a_name, a_type1, a_prize_data0) VALUES (120, 'Ñandú t_quest', 7201, 5000000020);
+INSERT INTO t_quest (a_index, a_name, a_type1, a_prize_data0, a_desc, a_desc2, a_desc3, a_quest_flag) VALUES (120, 'Ñandú t_quest', 7201, 5000000020, 'd1', 'd2', 'd3', 6);
 INSERT INTO t_rareoption (a_index, a_name, a_grade) VALUES (121, 'Ñandú t_rareoption', 7211);
 INSERT INTO t_set_item (a_set_idx, a_set_name, a_job) VALUES (122, 'Ñandú t_set_item', 7221);
 INSERT INTO t_set_item (a_set_idx, a_set_name, a_job) VALUES (122, 'Ñandú t_set_item 2', 7222);
 INSERT INTO t_set_item (a_set_idx, a_set_name, a_job) VALUES (122, 'Ñandú t_set_item 3', 7223);
 INSERT INTO t_shop (a_keeper_idx, a_name, a_zone_num, a_pos_x) VALUES (123, 'Ñandú t_shop', 7231, 25.5);
-INSERT INTO t_skill (a_index, a_name, a_job, a_appRange) VALUES (124, 'Ñandú t_skill', 7241, 26.5);
+INSERT INTO t_skill (a_index, a_name, a_job, a_appRange, a_cd_fos, a_cd_os, a_cd_fos2, a_cd_os2) VALUES (124, 'Ñandú t_skill', 7241, 26.5, 3, 2.5, 4, 3.5);
 INSERT INTO t_skilllevel (a_index, a_level) VALUES (125, 7251);
 INSERT INTO t_special_skill (a_index, a_name_usa, a_need_sskill_level) VALUES (200, 'Nivel 4', 4), (201, 'Nivel 4 bis', 4);
 INSERT INTO t_option (a_index, a_type, a_level) VALUES (300, 300, '1''2');
