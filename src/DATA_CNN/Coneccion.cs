@@ -99,10 +99,9 @@ namespace Torvorio.DATA_CNN
             bool result = false;
             int Filas = 0;
             this.MysqlCom = new MySqlCommand(comando, this.Mysql);
-            // If ExecuteNonQuery throws, Close is skipped and the connection stays open.
             Mysql.Open();
-            Filas = this.MysqlCom.ExecuteNonQuery();
-            Mysql.Close();
+            try { Filas = this.MysqlCom.ExecuteNonQuery(); }
+            finally { Mysql.Close(); }
             // True only when at least one row was affected; statements that change no rows return
             // false even on success.
             if (Filas > 0)
@@ -134,6 +133,7 @@ namespace Torvorio.DATA_CNN
             // transparent.
             graph.DrawImage(LoadTexture, 0, 0, rec, GraphicsUnit.Pixel);
             graph.Dispose();
+            LoadTexture.Dispose();
             return result;
         }
         public Bitmap IconSkill(int Texture_id, int Texture_row, int Texture_col)
@@ -147,6 +147,7 @@ namespace Torvorio.DATA_CNN
             Rectangle rec = new Rectangle(Texture_col * 32, Y, 32, 32);
             graph.DrawImage(LoadTexture, 0, 0, rec, GraphicsUnit.Pixel);
             graph.Dispose();
+            LoadTexture.Dispose();
             return result;
         }
 
@@ -161,6 +162,7 @@ namespace Torvorio.DATA_CNN
             Rectangle rec = new Rectangle(TextureCol * 32, Y, 32, 32);
             graph.DrawImage(LoadTexture, 0, 0, rec, GraphicsUnit.Pixel);
             graph.Dispose();
+            LoadTexture.Dispose();
             return result;
         }
         public Bitmap IconOpt(int TextureID, int TextureRow, int TextureCol)
@@ -174,6 +176,7 @@ namespace Torvorio.DATA_CNN
             Rectangle rec = new Rectangle(TextureCol * 32, Y, 32, 32);
             graph.DrawImage(LoadTexture, 0, 0, rec, GraphicsUnit.Pixel);
             graph.Dispose();
+            LoadTexture.Dispose();
             return result;
         }
 
@@ -207,8 +210,8 @@ namespace Torvorio.DATA_CNN
             MySqlCommand cmd = new MySqlCommand(strQuery, _conn);
             MySqlDataAdapter da = new MySqlDataAdapter(strQuery, _conn);
             _dt = new DataTable();
-            da.Fill(_dt);
-            _conn.Close();
+            try { da.Fill(_dt); }
+            finally { _conn.Close(); }
 
             return _dt;
         }

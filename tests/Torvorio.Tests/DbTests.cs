@@ -27,6 +27,8 @@ namespace Torvorio.Tests
             DataTable dt = cnn.Consulta("Select a_item_idx from t_fortune_head where a_item_idx = 109");
             Assert.Equal(109, dt.Rows[0]["a_item_idx"]);
 
+            Assert.ThrowsAny<Exception>(() => cnn.ejecutar("Insert into no_such_table values (1)"));
+
             Assert.True(cnn.ejecutar("Insert into t_fortune_head (a_item_idx) values (-77)"));
             Assert.True(cnn.ejecutar("Delete from t_fortune_head where a_item_idx = -77"));
             Assert.False(cnn.ejecutar("Delete from t_fortune_head where a_item_idx = -77"));
@@ -37,6 +39,7 @@ namespace Torvorio.Tests
         {
             var cnn = new Coneccion();
             Assert.True(cnn.Connect(Host, User, Password, Database));
+            Assert.ThrowsAny<Exception>(() => cnn.Query("Select * from no_such_table"));
 
             DataTable dt = cnn.Query("Select a_string from t_string where a_index = 101");
             Assert.Equal("Ñandú t_string", dt.Rows[0]["a_string"]);
