@@ -138,7 +138,7 @@ namespace Torvorio.DATA_FILES {
                 bw.Write((byte[])value);
             }
             else
-                bw.Write(((byte[])value).Take(_len).ToArray());
+                bw.Write(((byte[])value).Concat(new byte[_len]).Take(_len).ToArray());
         }
     }
 
@@ -374,7 +374,7 @@ namespace Torvorio.DATA_FILES {
                     if (attr is LodStringAttribute)
                         ((LodStringAttribute)attr)._enc = Encoding.GetEncoding("windows-1251");
                     else if (attr is LodStructAttribute)
-                        ((LodStructAttribute)attr)._type = pinfo.PropertyType;
+                        ((LodStructAttribute)attr)._type = pinfo.PropertyType.GetElementType();
                     attr.WriteValue(bw, pinfo.GetValue(val, null));
                 }
         }
@@ -389,7 +389,7 @@ namespace Torvorio.DATA_FILES {
         public static cAnimFile ReadFile(string FileName) {
             System.Text.ASCIIEncoding enc = new System.Text.ASCIIEncoding();
             cAnimFile cAnim = new cAnimFile();
-            using (BinaryReader br = new BinaryReader(File.Open(FileName, FileMode.Open))) {
+            using (BinaryReader br = new BinaryReader(File.Open(FileName, FileMode.Open, FileAccess.Read, FileShare.Read))) {
                 // The 4-byte magic is skipped without a check. WriteFile writes "ANIM" here.
                 br.ReadBytes(4);
                 cAnim.Header = new cAnimHeader();

@@ -101,9 +101,7 @@ namespace Torvorio.DATA_FILES
             using (BinaryWriter write = new BinaryWriter(File.Open(path, FileMode.Create)))
             {
                 write.Write(values.Count);
-                // Max throws InvalidOperationException on an empty list, so at least one record is
-                // needed to write a file.
-                write.Write(values.Max(p => p.m_index));
+                write.Write(values.Select(p => p.m_index).DefaultIfEmpty().Max());
                 foreach (StrModel model in values)
                 {
                     write.Write(model.m_index);

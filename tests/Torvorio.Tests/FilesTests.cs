@@ -43,6 +43,14 @@ namespace Torvorio.Tests
         }
 
         [Fact]
+        public void EmptyStringFileReadsBackEmpty()
+        {
+            string path = Path.Combine(TempFolder(), "str.lod");
+            StrLoader.WriteStringFile(StrFileType.ITEM, path, new List<StrModel>());
+            Assert.Empty(StrLoader.LoadStringFile(StrFileType.ITEM, path));
+        }
+
+        [Fact]
         public void StringFolderReadsBackEveryType()
         {
             string dir = TempFolder();

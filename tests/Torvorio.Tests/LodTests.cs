@@ -108,6 +108,26 @@ namespace Torvorio.Tests
             }
         }
 
+        /// <summary>A record whose struct array holds records with struct arrays of their own.</summary>
+        public class NestedLod : BaseLod
+        {
+            [LodStruct(0, typeof(ItemExchangeLod))]
+            public ItemExchangeLod[] Exchanges { get; set; }
+        }
+
+        [Fact]
+        public void ShortFixedByteArrayIsPaddedAndNestedStructArraysAreWritten()
+        {
+            var title = (TitleToolLod)Fill(typeof(TitleToolLod), 1);
+            title.OptionLevels = new byte[] { 8, 9 };
+            var read = RoundTrip(new List<TitleToolLod> { title }).Single();
+            Assert.Equal(new byte[] { 8, 9, 0, 0, 0 }, read.OptionLevels);
+            Assert.Equal(title.ItemIdx, read.ItemIdx);
+
+            var nested = new List<NestedLod> { (NestedLod)Fill(typeof(NestedLod), 1) };
+            Assert.Equal(Describe(nested), Describe(RoundTrip(nested)));
+        }
+
         [Fact]
         public void FixedStringsBoolAndArraysAreReadAtTheirWidths()
         {
