@@ -275,9 +275,8 @@ namespace Torvorio.DATA_FILES
             {
                 var eng = Encoding.GetEncoding("windows-1251");
 
-               // The header is the largest Index, not the number of skills. Max throws
-               // InvalidOperationException when values is empty.
-               w.Write(values.Max(p => p.Index));
+               // The header is the largest Index, not the number of skills.
+               w.Write(values.Select(p => p.Index).DefaultIfEmpty().Max());
 
                 foreach (var skill in values)
                 {

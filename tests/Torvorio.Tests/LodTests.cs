@@ -250,6 +250,9 @@ namespace Torvorio.Tests
             Assert.Equal(Describe(skills), Describe(read));
             using (var r = new BinaryReader(File.OpenRead(path)))
                 Assert.Equal(40, r.ReadInt32());
+
+            LodReader.SaveSkills(path, new List<SkillsLod>());
+            Assert.Empty(LodReader.ReadSkills(path));
         }
 
         [Fact]
