@@ -100,8 +100,14 @@ namespace Torvorio.DATA_CNN
             int Filas = 0;
             this.MysqlCom = new MySqlCommand(comando, this.Mysql);
             Mysql.Open();
-            try { Filas = this.MysqlCom.ExecuteNonQuery(); }
-            finally { Mysql.Close(); }
+            try
+            {
+                Filas = this.MysqlCom.ExecuteNonQuery();
+            }
+            finally
+            {
+                Mysql.Close();
+            }
             // True only when at least one row was affected; statements that change no rows return
             // false even on success.
             if (Filas > 0)
@@ -210,8 +216,14 @@ namespace Torvorio.DATA_CNN
             MySqlCommand cmd = new MySqlCommand(strQuery, _conn);
             MySqlDataAdapter da = new MySqlDataAdapter(strQuery, _conn);
             _dt = new DataTable();
-            try { da.Fill(_dt); }
-            finally { _conn.Close(); }
+            try
+            {
+                da.Fill(_dt);
+            }
+            finally
+            {
+                _conn.Close();
+            }
 
             return _dt;
         }
