@@ -1,578 +1,479 @@
 using System;
-using System.IO;
+using System.Collections.Generic;
 using System.Linq;
-using System.Reflection;
 using System.Text;
+using System.IO;
+using System.Reflection;
 
-namespace Torvorio.DATA_FILES {
-    /// <summary>
-    /// As the attribute classes here write them, the tagged members take 4+1+3*64+4+4+5*4+5+4 = 234
-    /// bytes per record, so both size and member order are fixed.
-    /// </summary>
-    public class TitleToolLod : BaseLod {
-        [LodInt]
-        public int Index {
-            get;
-            set;
-        }
-        /// <summary>
-        /// True selects the one-byte bool form rather than the four-byte one.
-        /// </summary>
-        [LodBool(true)]
-        public bool IsEnabled {
-            get;
-            set;
-        }
-        [LodString(64)]
-        public string EffectName {
-            get;
-            set;
-        }
-        [LodString(64)]
-        public string AttackName {
-            get;
-            set;
-        }
-        [LodString(64)]
-        public string DamageName {
-            get;
-            set;
-        }
-        [LodInt]
-        public int Color {
-            get;
-            set;
-        }
-        [LodInt]
-        public int BgColor {
-            get;
-            set;
-        }
-        /// <summary>
-        /// A fixed count of 5 means no length prefix: always 5 ints, 20 bytes.
-        /// </summary>
-        [LodIntArray(5)]
-        public int[] OptionIndexes {
-            get;
-            set;
-        }
-        [LodByteArray(5)]
-        public byte[] OptionLevels {
-            get;
-            set;
-        }
-        [LodInt]
-        public int ItemIdx {
-            get;
-            set;
-        }
-    }
+namespace Torvorio.DATA_FILES
+{
+
 
     /// <summary>
-    /// Tagged as int, long, long: 4 + 8 + 8 = 20 bytes.
+    /// Reads and writes the binary .lod table files as typed records, and maps between table types
+    /// and their file names. Strings are always encoded as windows-1251.
     /// </summary>
-    public class ZoneFlagLod : BaseLod {
-        [LodInt]
-        public int NpcId { get; set; }
-        [LodLong]
-        public long Flag { get; set; }
-        [LodLong]
-        public long ExtraFlag { get; set; }
-    }
-
-    /// <summary>
-    /// ReadValue and WriteValue must consume and produce the same bytes, or every field after this
-    /// one shifts.
-    /// </summary>
-    public abstract class BaseAttribute : Attribute {
-        public abstract object ReadValue(BinaryReader br);
-        public abstract void WriteValue(BinaryWriter bw, object value);
-        public abstract Type TargetType();
-    }
-
-    /// <summary>
-    /// On read, only the value 1 gives true, so a stored 2 is written back as 0.
-    /// </summary>
-    public class LodBoolAttribute : BaseAttribute {
-        private bool _isByte = true;
-        public LodBoolAttribute(bool isByte = true) {
-            _isByte = isByte;
-        }
-        public override object ReadValue(BinaryReader br) {
-            if (_isByte) return br.ReadByte() == 1 ? true : false;
-            return br.ReadInt32() == 1 ? true : false;
-        }
-        public override Type TargetType() {
-            return typeof(bool);
-        }
-        public override void WriteValue(BinaryWriter bw, object value) {
-            if (_isByte)
-                bw.Write((bool)value ? (byte)1 : (byte)0);
-            else
-                bw.Write((bool)value ? 1 : 0);
-        }
-    }
-
-    public class LodByteArrayAttribute : BaseAttribute {
-        private int _len = 0;
-        private bool useStaticLen = true;
+    public static class LodReader
+    {
         /// <summary>
-        /// A length of 0 switches to a prefixed form: an Int32 count, then the bytes.
+        /// Reads one table file into records of type T. ItemExchangeLod has one leading int32
+        /// before the record count. MoonStoneLod has no count at all. ShopAllLod and MoonStoneLod
+        /// are read until the end of the stream.
         /// </summary>
-        public LodByteArrayAttribute(int length = 0) {
-            useStaticLen = length == 0 ? false : true;
-            _len = length;
-        }
-        public override object ReadValue(BinaryReader br) {
-            // The count read here overwrites _len on this attribute instance.
-            if (!useStaticLen)
-                _len = br.ReadInt32();
-            return br.ReadBytes(_len);
-        }
-        public override Type TargetType() {
-            return typeof(byte[]);
-        }
-        public override void WriteValue(BinaryWriter bw, object value) {
-            if (!useStaticLen) {
-                bw.Write(((byte[])value).Length);
-                bw.Write((byte[])value);
-            }
-            else
-                bw.Write(((byte[])value).Concat(new byte[_len]).Take(_len).ToArray());
-        }
-    }
+        public static List<T> ReadLod<T>(string path) where T : BaseLod
+        {
+            // The file name goes into the exception, so the caller can see which path is missing.
+            if (!File.Exists(path))
+                throw new FileNotFoundException("", path);
 
-    public class LodByteAttribute : BaseAttribute {
-        public override object ReadValue(BinaryReader br) {
-            return br.ReadByte();
-        }
-        public override Type TargetType() {
-            return typeof(byte);
-        }
-        public override void WriteValue(BinaryWriter bw, object value) {
-            bw.Write((byte)value);
-        }
-    }
+            var type = typeof(T);
+            var properties = type.GetProperties();
+            var lodList = new List<T>();
 
-    public class LodFloatAttribute : BaseAttribute {
-        public override object ReadValue(BinaryReader br) {
-            return br.ReadSingle();
-        }
-        public override Type TargetType() {
-            return typeof(float);
-        }
-        public override void WriteValue(BinaryWriter bw, object value) {
-            bw.Write((float)value);
-        }
-    }
+            using (BinaryReader r = new BinaryReader(File.OpenRead(path)))
+            {
+                int count = 0;
 
-    public class LodIntArrayAttribute : BaseAttribute {
-        private int _len = 0;
-        private bool useStaticLen = true;
-        /// <summary>
-        /// A length of 0 means an Int32 count prefix, then that many ints.
-        /// </summary>
-        public LodIntArrayAttribute(int length = 0) {
-            useStaticLen = length == 0 ? false : true;
-            _len = length;
-        }
-        public override object ReadValue(BinaryReader br) {
-            if (!useStaticLen)
-                _len = br.ReadInt32();
-            var tmp = new System.Collections.Generic.List<int>();
-            for (int i = 0; i < _len; i++)
-                tmp.Add(br.ReadInt32());
-            return tmp.ToArray();
-        }
-        public override Type TargetType() {
-            return typeof(int[]);
-        }
-        /// <summary>
-        /// In fixed-length mode the array must hold at least _len items. Extra items are not
-        /// written.
-        /// </summary>
-        public override void WriteValue(BinaryWriter bw, object value) {
-            var arr = (int[])value;
-            if (!useStaticLen) {
-                bw.Write(arr.Length);
-                for (int i = 0; i < arr.Length; i++)
-                    bw.Write(arr[i]);
-            }
-            else
-                for (int i = 0; i < _len; i++)
-                    bw.Write(arr[i]);
-        }
-    }
+                // ItemExchangeLod files start with an extra int32. It is consumed here and not
+                // kept, so the next int32 read is the record count.
+                if (type == typeof(ItemExchangeLod))
+                    r.ReadInt32();
 
-    public class LodIntAttribute : BaseAttribute {
-        public override object ReadValue(BinaryReader br) {
-            return br.ReadInt32();
-        }
-        public override void WriteValue(BinaryWriter bw, object value) {
-            bw.Write((int)value);
-        }
-        public override Type TargetType() {
-            return typeof(int);
-        }
-    }
+                // MoonStoneLod files have no count header, so count stays 0 for them.
+                if (type != typeof(MoonStoneLod))
 
-    public class LodLongArrayAttribute : BaseAttribute {
-        private int _len = 0;
-        private bool useStaticLen = true;
-        /// <summary>
-        /// A length of 0 means an Int32 count prefix, then that many longs.
-        /// </summary>
-        public LodLongArrayAttribute(int length = 0) {
-            useStaticLen = length == 0 ? false : true;
-            _len = length;
-        }
-        public override object ReadValue(BinaryReader br) {
-            if (!useStaticLen)
-                _len = br.ReadInt32();
-            var tmp = new System.Collections.Generic.List<long>();
-            for (int i = 0; i < _len; i++)
-                tmp.Add(br.ReadInt64());
-            return tmp.ToArray();
-        }
-        public override Type TargetType() {
-            return typeof(long[]);
-        }
-        /// <summary>
-        /// In fixed-length mode the array must hold at least _len items.
-        /// </summary>
-        public override void WriteValue(BinaryWriter bw, object value) {
-            var arr = (long[])value;
-            if (!useStaticLen) {
-                bw.Write(arr.Length);
-                for (int i = 0; i < arr.Length; i++)
-                    bw.Write(arr[i]);
-            }
-            else
-                for (int i = 0; i < _len; i++)
-                    bw.Write(arr[i]);
-        }
-    }
+                    count = r.ReadInt32();
 
-    public class LodLongAttribute : BaseAttribute {
-        public override object ReadValue(BinaryReader br) {
-            return br.ReadInt64();
-        }
-        public override void WriteValue(BinaryWriter bw, object value) {
-            bw.Write((long)value);
-        }
-        public override Type TargetType() {
-            return typeof(long);
-        }
-    }
+                // ShopAllLod still reads its count above, but that value does not limit the loop.
+                // Records are parsed until the stream is used up.
+                if (type != typeof(ShopAllLod) && type != typeof(MoonStoneLod))
 
-    public class LodShortAttribute : BaseAttribute {
-        public override object ReadValue(BinaryReader br) {
-            return br.ReadInt16();
-        }
-        public override Type TargetType() {
-            return typeof(short);
-        }
-        public override void WriteValue(BinaryWriter bw, object value) {
-            bw.Write((short)value);
-        }
-    }
+                    for (int i = 0; i < count; i++)
+                    {
+                        var obj = (T)Activator.CreateInstance(typeof(T));
 
-    /// <summary>
-    /// _enc has no default and must be set before ReadValue or WriteValue.
-    /// </summary>
-    public class LodStringAttribute : BaseAttribute {
-        private int _len = 0;
-        public Encoding _enc;
-        private bool useStaticLen = true;
-        /// <summary>
-        /// A length of 0 means an Int32 byte count prefix with no terminator.
-        /// </summary>
-        public LodStringAttribute(int length = 0) {
-            useStaticLen = length == 0 ? false : true;
-            _len = length;
-        }
-        public override object ReadValue(BinaryReader br) {
-            if (!useStaticLen)
-                _len = br.ReadInt32();
-            // Every zero byte is removed, not only the trailing padding.
-            return _enc.GetString(br.ReadBytes(_len).Where(p => p != 0).ToArray());
-        }
-        public override Type TargetType() {
-            return typeof(string);
-        }
-        public override void WriteValue(BinaryWriter bw, object value) {
-            // Fixed form: the bytes are cut to _len, then padded with zeros. "Sword" in a 64-byte
-            // field is 5 bytes plus 59 zeros.
-            if (useStaticLen) {
-                byte[] tmp = _enc.GetBytes((string)value);
-                // The cut is by encoded bytes, not by characters.
-                if (tmp.Length > _len)
-                    tmp = tmp.Take(_len).ToArray();
-                bw.Write(tmp);
-                bw.Write(new byte[_len - tmp.Length]);
-            }
-            else {
-                byte[] tmp = _enc.GetBytes((string)value);
-                bw.Write(tmp.Length);
-                bw.Write(tmp);
-            }
-        }
-    }
+                        // The file layout follows the order in which GetProperties returns the
+                        // properties, and SaveLod writes in that same order. Every public property
+                        // must carry a BaseAttribute, because a null attr fails on ReadValue.
+                        foreach (var prop in properties)
+                        {
 
-    public class LodStructAttribute : BaseAttribute {
-        public Type _type;
-        private int _len = 0;
-        private bool useStaticLen = true;
+                            var attr = (BaseAttribute)prop.GetCustomAttributes(typeof(BaseAttribute), false).FirstOrDefault();
+                            // The string attribute decodes with windows-1251.
+                            if (attr is LodStringAttribute)
+                                ((LodStringAttribute)attr)._enc = Encoding.GetEncoding("windows-1251");
 
-        /// <summary>
-        /// A len of 0 means an Int32 element count comes before the elements.
-        /// </summary>
-        public LodStructAttribute(int len = 0, Type type = null) {
-            useStaticLen = len == 0 ? false : true;
-            _len = len;
-            _type = type;
-        }
-
-        /// <summary>
-        /// Each element's properties are read one after another, in the order GetProperties returns
-        /// them.
-        /// </summary>
-        public override object ReadValue(BinaryReader br) {
-            var pinfos = _type.GetProperties();
-            if (!useStaticLen)
-                _len = br.ReadInt32();
-            var tmp = Array.CreateInstance(_type, _len);
-            for (int i = 0; i < _len; i++) {
-                // _type needs a public parameterless constructor.
-                var obj = Activator.CreateInstance(_type);
-                foreach (PropertyInfo pinfo in pinfos) {
-                    // Every property of _type must carry a BaseAttribute. Otherwise attr is null
-                    // and the read throws.
-                    BaseAttribute attr = (BaseAttribute)pinfo.GetCustomAttributes(typeof(BaseAttribute), false).FirstOrDefault();
-                    // Strings inside structs are always read as windows-1251.
-                    if (attr is LodStringAttribute)
-                        ((LodStringAttribute)attr)._enc = Encoding.GetEncoding("windows-1251");
-                    pinfo.SetValue(obj, attr.ReadValue(br), null);
-                }
-                tmp.SetValue(obj, i);
-            }
-            return tmp;
-        }
-        public override Type TargetType() {
-            return _type.MakeArrayType();
-        }
-        public override void WriteValue(BinaryWriter bw, object value) {
-            PropertyInfo[] pinfos = _type.GetProperties();
-            // The cast needs an array of a reference type.
-            object[] arr = (object[])value;
-            // In fixed-length mode there is no count and no padding. The array's own elements are
-            // all written.
-            if (!useStaticLen) bw.Write(arr.Length);
-            foreach (object val in arr)
-                foreach (PropertyInfo pinfo in pinfos) {
-                    BaseAttribute attr = (BaseAttribute)pinfo.GetCustomAttributes(typeof(BaseAttribute), false).FirstOrDefault();
-                    if (attr is LodStringAttribute)
-                        ((LodStringAttribute)attr)._enc = Encoding.GetEncoding("windows-1251");
-                    else if (attr is LodStructAttribute)
-                        ((LodStructAttribute)attr)._type = pinfo.PropertyType.GetElementType();
-                    attr.WriteValue(bw, pinfo.GetValue(val, null));
-                }
-        }
-    }
-
-    /// <summary>
-    /// Every string in the anim format is an Int32 byte length followed by that many ASCII bytes.
-    /// </summary>
-    public class AnimReader {
-        public static cAnimFile data;
-
-        public static cAnimFile ReadFile(string FileName) {
-            System.Text.ASCIIEncoding enc = new System.Text.ASCIIEncoding();
-            cAnimFile cAnim = new cAnimFile();
-            using (BinaryReader br = new BinaryReader(File.Open(FileName, FileMode.Open, FileAccess.Read, FileShare.Read))) {
-                // The 4-byte magic is skipped without a check. WriteFile writes "ANIM" here.
-                br.ReadBytes(4);
-                cAnim.Header = new cAnimHeader();
-                cAnim.Header.Version = br.ReadInt32();
-                cAnim.Header.AnimCount = br.ReadInt32();
-                cAnim.Animation = new cAnimation[cAnim.Header.AnimCount];
-                for (int i = 0; i < cAnim.Header.AnimCount; i++) {
-                    cAnimation cCurrAnim = new cAnimation();
-                    cCurrAnim.SkaPath = enc.GetString(br.ReadBytes(br.ReadInt32()));
-                    cCurrAnim.AnimeName = enc.GetString(br.ReadBytes(br.ReadInt32()));
-                    cCurrAnim.fps = br.ReadSingle();
-                    cCurrAnim.last_frame = br.ReadInt32();
-                    cCurrAnim.extra_val1 = br.ReadInt32();
-                    cCurrAnim.extra_val2 = br.ReadInt32();
-                    cCurrAnim.extra_val3 = br.ReadInt32();
-                    cCurrAnim.JointCount = br.ReadInt32();
-                    cCurrAnim.BoneAnim = new cJointAnim[cCurrAnim.JointCount];
-                    for (int j = 0; j < cCurrAnim.JointCount; j++) {
-                        cJointAnim cJointAni = new cJointAnim();
-                        cJointAni.JointName = enc.GetString(br.ReadBytes(br.ReadInt32()));
-                        // The 12-float per-joint matrix is read and then dropped. WriteFile writes
-                        // an identity matrix in its place, so a load and save does not keep it.
-                        float[] fM = new float[12];
-                        for (int m = 0; m < 12; m++)
-                            fM[m] = br.ReadSingle();
-                        cJointAni.PositionCount = br.ReadInt32();
-                        cJointAni.Positions = new cPositionKeyFrame[cJointAni.PositionCount];
-                        // Each position key takes 16 bytes: two Int16 values and three floats.
-                        for (int k = 0; k < cJointAni.PositionCount; k++)
-                            cJointAni.Positions[k] = new cPositionKeyFrame(br.ReadInt16(), br.ReadInt16(), br.ReadSingle(), br.ReadSingle(), br.ReadSingle());
-                        cJointAni.RotationCount = br.ReadInt32();
-                        cJointAni.Rotations = new cRotationKeyFrame[cJointAni.RotationCount];
-                        // Each rotation key takes 20 bytes: two Int16 values and four floats.
-                        // WriteFile writes w before x, y, z.
-                        for (int l = 0; l < cJointAni.RotationCount; l++)
-                            cJointAni.Rotations[l] = new cRotationKeyFrame(br.ReadInt16(), br.ReadInt16(), br.ReadSingle(), br.ReadSingle(), br.ReadSingle(), br.ReadSingle());
-                        // This trailing float ends each joint record.
-                        cJointAni.Unknown = br.ReadSingle();
-                        cCurrAnim.BoneAnim[j] = cJointAni;
-                    }
-                    cAnim.Animation[i] = cCurrAnim;
-                    // EndData follows all joints of the animation it belongs to.
-                    cAnim.Animation[i].EndData = br.ReadInt32();
-                }
-            }
-            return cAnim;
-        }
-
-        /// <summary>
-        /// Any exception returns false. By then File.Create may already have created or truncated
-        /// the file.
-        /// </summary>
-        public static bool WriteFile(cAnimFile animData, string FileName) {
-            try {
-                // Rows of a 3x4 identity matrix.
-                float[] matrix = { 1, 0, 0, 0, 0, 1, 0, 0, 0, 0, 1, 0 };
-                System.Text.ASCIIEncoding enc = new System.Text.ASCIIEncoding();
-                using (BinaryWriter bw = new BinaryWriter(File.Create(FileName))) {
-                    bw.Write(enc.GetBytes("ANIM"));
-                    bw.Write(animData.Header.Version);
-                    // This must equal Animation's length, because the loop below writes every
-                    // element whatever the header says.
-                    bw.Write(animData.Header.AnimCount);
-                    for (int i = 0; i < animData.Animation.Count(); i++) {
-                        var anim = animData.Animation[i];
-                        // The prefix is the encoded byte count. ASCIIEncoding turns each non-ASCII
-                        // character into one '?' byte, so the count still matches.
-                        bw.Write(enc.GetBytes(anim.SkaPath).Length);
-                        bw.Write(enc.GetBytes(anim.SkaPath));
-                        bw.Write(enc.GetBytes(anim.AnimeName).Length);
-                        bw.Write(enc.GetBytes(anim.AnimeName));
-                        bw.Write(anim.fps);
-                        bw.Write(anim.last_frame);
-                        bw.Write(anim.extra_val1);
-                        bw.Write(anim.extra_val2);
-                        bw.Write(anim.extra_val3);
-                        // The count comes from the array, not from JointCount. The same holds for
-                        // the position and rotation counts.
-                        bw.Write(anim.BoneAnim.Count());
-                        for (int j = 0; j < anim.BoneAnim.Count(); j++) {
-                            var boneAnim = anim.BoneAnim[j];
-                            bw.Write(enc.GetBytes(boneAnim.JointName).Length);
-                            bw.Write(enc.GetBytes(boneAnim.JointName));
-                            for (int k = 0; k < 12; k++)
-                                bw.Write(matrix[k]);
-                            bw.Write(boneAnim.Positions.Count());
-                            for (int l = 0; l < boneAnim.Positions.Count(); l++) {
-                                var pos = boneAnim.Positions[l];
-                                bw.Write(pos.Frame);
-                                bw.Write(pos.Flags);
-                                bw.Write(pos.x);
-                                bw.Write(pos.y);
-                                bw.Write(pos.z);
-                            }
-                            bw.Write(boneAnim.Rotations.Count());
-                            for (int m = 0; m < boneAnim.Rotations.Count(); m++) {
-                                var rot = boneAnim.Rotations[m];
-                                bw.Write(rot.Frame);
-                                bw.Write(rot.Flags);
-                                bw.Write(rot.w);
-                                bw.Write(rot.x);
-                                bw.Write(rot.y);
-                                bw.Write(rot.z);
-                            }
-                            bw.Write(boneAnim.Unknown);
+                            prop.SetValue(obj, attr.ReadValue(r), null);
                         }
-                        bw.Write(anim.EndData);
+
+                        lodList.Add(obj);
                     }
-                    bw.Close();
+                else
+                {
+                    // A partial record at the end of the file makes BinaryReader throw
+                    // EndOfStreamException instead of being skipped.
+                    while (r.BaseStream.Position < r.BaseStream.Length)
+                    {
+                        var obj = (T)Activator.CreateInstance(typeof(T));
+
+                        foreach (var prop in properties)
+                        {
+                            var attr = (BaseAttribute)prop.GetCustomAttributes(typeof(BaseAttribute), false).FirstOrDefault();
+                            if (attr is LodStringAttribute)
+                                ((LodStringAttribute)attr)._enc = Encoding.GetEncoding("windows-1251");
+                            prop.SetValue(obj, attr.ReadValue(r), null);
+                        }
+
+                        lodList.Add(obj);
+                    }
+
                 }
-                return true;
             }
-            catch { return false; }
+            GC.Collect();
+            return lodList;
         }
-    }
 
-    public class cAnimation {
-        public string SkaPath { get; set; }
-        public string AnimeName { get; set; }
-        public float fps { get; set; }
-        public int last_frame { get; set; }
-        public int extra_val1 { get; set; }
-        public int extra_val2 { get; set; }
-        public int extra_val3 { get; set; }
+
         /// <summary>
-        /// Only ReadFile sets this, and WriteFile ignores it.
+        /// Writes records in the layout that ReadLod expects. It overwrites any existing file at
+        /// path.
         /// </summary>
-        public int JointCount { get; set; }
-        public int EndData { get; set; }
-        public cJointAnim[] BoneAnim { get; set; }
-    }
+        public static void SaveLod<T>(string path, List<T> values) where T : BaseLod
+        {
+            var type = typeof(T);
+            var properties = type.GetProperties();
 
-    public class cAnimFile {
-        public cAnimHeader Header { get; set; }
-        public cAnimation[] Animation { get; set; }
-    }
+            using (BinaryWriter w = new BinaryWriter(File.Create(path)))
+            {
 
-    public class cAnimHeader {
-        public int Version { get; set; }
-        public int AnimCount { get; set; }
-    }
 
-    public class cJointAnim {
-        public string JointName { get; set; }
-        public int PositionCount { get; set; }
-        public int RotationCount { get; set; }
-        public float Unknown { get; set; }
-        public cPositionKeyFrame[] Positions { get; set; }
-        public cRotationKeyFrame[] Rotations { get; set; }
+                // This matches the int32 that ReadLod skips for ItemExchangeLod. Here it is filled
+                // with the record count, so that header holds the count twice.
+                if (type == typeof(ItemExchangeLod))
+                    w.Write(values.Count);
 
-    }
+                // MoonStoneLod gets no count, so its file is just the records back to back.
+                if (type != typeof(MoonStoneLod))
+                    w.Write(values.Count);
 
-    public class cPositionKeyFrame {
-        public short Frame { get; set; }
-        public short Flags { get; set; }
-        public float x { get; set; }
-        public float y { get; set; }
-        public float z { get; set; }
+                foreach (var value in values)
+                {
+                    foreach (var prop in properties)
+                    {
+                        // The properties are written in the same order and through the same
+                        // attributes used for reading, which keeps the fields in line with
+                        // ReadLod.
+                        var attr = (BaseAttribute)prop.GetCustomAttributes(typeof(BaseAttribute), false).FirstOrDefault();
+                        if (attr is LodStringAttribute)
+                            ((LodStringAttribute)attr)._enc = Encoding.GetEncoding("windows-1251");
 
-        public cPositionKeyFrame(short frame, short flags, float x, float y, float z) {
-            Frame = frame;
-            Flags = flags;
-            this.x = x;
-            this.y = y;
-            this.z = z;
+                        attr.WriteValue(w, (prop.GetValue(value, null)));
+
+                    }
+
+                }
+            }
+            GC.Collect();
+
+
         }
-    }
 
-    public class cRotationKeyFrame {
-        public short Frame { get; set; }
-        public short Flags { get; set; }
-        public float w { get; set; }
-        public float x { get; set; }
-        public float y { get; set; }
-        public float z { get; set; }
 
-        public cRotationKeyFrame(short frame, short flags, float w, float x, float y, float z) {
-            Frame = frame;
-            Flags = flags;
-            this.w = w;
-            this.x = x;
-            this.y = y;
-            this.z = z;
+
+
+        /// <summary>
+        /// Reads skills.lod field by field, because each skill record has variable-length strings
+        /// and a variable number of level blocks.
+        /// </summary>
+        public static List<SkillsLod> ReadSkills(string path)
+        {
+            if (!File.Exists(path))
+                throw new FileNotFoundException("", path);
+
+            var lodList = new List<SkillsLod>();
+
+            using (BinaryReader r = new BinaryReader(File.OpenRead(path)))
+            {
+                var eng = Encoding.GetEncoding("windows-1251");
+                // This header int32 is skipped. SaveSkills writes the highest skill Index in this
+                // position.
+                r.ReadInt32();
+
+
+                // Parsing stops once 8 or fewer bytes remain. For example, with a 1000-byte file
+                // no new record starts at position 992 or later.
+                while (r.BaseStream.Position < r.BaseStream.Length - 8)
+                {
+
+                    var skill = new SkillsLod();
+
+                    skill.Index = r.ReadInt32();
+                    skill.Job = r.ReadInt32();
+                    skill.Job2 = r.ReadInt32();
+                    skill.PetIndex = r.ReadInt32();
+                    skill.Type = r.ReadByte();
+                    skill.Flag = r.ReadInt32();
+                    skill.SorcererFlag = r.ReadInt32();
+                    // This single byte sets how many SkillLevel blocks follow the record, from 0
+                    // to 255.
+                    skill.MaxLevel = r.ReadByte();
+
+                    skill.AppRange = r.ReadSingle();
+                    skill.FireRange = r.ReadSingle();
+                    skill.FireRange2 = r.ReadSingle();
+                    skill.TargetType = r.ReadByte();
+                    skill.UseState = r.ReadInt32();
+                    skill.UseWeaponType0 = r.ReadInt32();
+                    skill.UseWeaponType1 = r.ReadInt32();
+                    skill.UseMagicIndex1 = r.ReadInt32();
+                    skill.UseMagicLevel1 = r.ReadByte();
+                    skill.UseMagicIndex2 = r.ReadInt32();
+                    skill.UseMagicLevel2 = r.ReadByte();
+                    skill.UseMagicIndex3 = r.ReadInt32();
+                    skill.UseMagicLevel3 = r.ReadByte();
+                    skill.SoulConsum = r.ReadInt32();
+                    skill.AppState = r.ReadInt32();
+                    skill.ReadyTime = r.ReadInt32();
+                    skill.StillTime = r.ReadInt32();
+                    skill.FireTime = r.ReadInt32();
+                    skill.ReuseTime = r.ReadInt32();
+
+                    // Each string is a one-byte length followed by that many windows-1251 bytes,
+                    // so a name holds at most 255 bytes.
+                    skill.A_ReadyAnimation = eng.GetString(r.ReadBytes(r.ReadByte()));
+                    skill.A_ReadyEffect = eng.GetString(r.ReadBytes(r.ReadByte()));
+                    skill.A_StillAnimation = eng.GetString(r.ReadBytes(r.ReadByte()));
+                    skill.A_FireAnimation = eng.GetString(r.ReadBytes(r.ReadByte()));
+                    skill.A_FireEffect1 = eng.GetString(r.ReadBytes(r.ReadByte()));
+                    skill.A_FireEffect2 = eng.GetString(r.ReadBytes(r.ReadByte()));
+                    skill.A_FireEffect3 = eng.GetString(r.ReadBytes(r.ReadByte()));
+                    skill.A_FireObjectType = r.ReadByte();
+                    skill.A_FireObjectSpeed = r.ReadSingle();
+                    skill.A_FireObjectX = r.ReadSingle();
+                    skill.A_FireObjectZ = r.ReadSingle();
+                    skill.A_FireObjectH = r.ReadSingle();
+                    skill.A_FireObjectCoord = r.ReadByte();
+                    skill.A_FireObjectDelayCount = r.ReadByte();
+                    skill.A_FireObjectDelay0 = r.ReadSingle();
+                    skill.A_FireObjectDelay1 = r.ReadSingle();
+                    skill.A_FireObjectDelay2 = r.ReadSingle();
+                    skill.A_FireObjectDelay3 = r.ReadSingle();
+                    skill.A_FireDestAnimation = r.ReadSingle();
+                    skill.B_ReadyAnimation = eng.GetString(r.ReadBytes(r.ReadByte()));
+                    skill.B_ReadyEffect = eng.GetString(r.ReadBytes(r.ReadByte()));
+                    skill.B_StillAnimation = eng.GetString(r.ReadBytes(r.ReadByte()));
+                    skill.B_FireAnimation = eng.GetString(r.ReadBytes(r.ReadByte()));
+                    skill.B_FireEffect1 = eng.GetString(r.ReadBytes(r.ReadByte()));
+                    skill.B_FireEffect2 = eng.GetString(r.ReadBytes(r.ReadByte()));
+                    skill.B_FireEffect3 = eng.GetString(r.ReadBytes(r.ReadByte()));
+                    skill.B_FireObjectType = r.ReadByte();
+                    skill.B_FireObjectSpeed = r.ReadSingle();
+                    skill.B_FireObjectX = r.ReadSingle();
+                    skill.B_FireObjectZ = r.ReadSingle();
+                    skill.B_FireObjectH = r.ReadSingle();
+                    skill.B_FireObjectCoord = r.ReadByte();
+                    skill.B_FireObjectDelayCount = r.ReadByte();
+                    skill.B_FireObjectDelay0 = r.ReadSingle();
+                    skill.B_FireObjectDelay1 = r.ReadSingle();
+                    skill.B_FireObjectDelay2 = r.ReadSingle();
+                    skill.B_FireObjectDelay3 = r.ReadSingle();
+                    skill.B_FireDestAnimation = r.ReadSingle();
+                    skill.ExtraEffect = eng.GetString(r.ReadBytes(r.ReadByte()));
+                    skill.IconId = r.ReadInt32();
+                    skill.IconRow = r.ReadInt32();
+                    skill.IconCol = r.ReadInt32();
+                    var levels = new List<SkillLevel>();
+
+
+
+                    // Each level block is 32 int32 fields plus 13 single bytes, which is 141
+                    // bytes. A skill with MaxLevel 10 therefore carries 1410 bytes of level data.
+                    for (int i = 0; i < skill.MaxLevel; i++)
+                    {
+
+
+                        levels.Add(new SkillLevel() { NeedHP = r.ReadInt32(), NeedMP = r.ReadInt32(), NeedGP = r.ReadInt32(), DurationTime = r.ReadInt32(), DummyPower = r.ReadInt32(), NeedItemIndex1 = r.ReadInt32(), NeedItemCount1 = r.ReadInt32(), NeedItemIndex2 = r.ReadInt32(), NeedItemCount2 = r.ReadInt32(), LearnLevel = r.ReadInt32(), LearnSP = r.ReadInt32(), LearnSkillIndex1 = r.ReadInt32(), LearnSkillLevel1 = r.ReadByte(), LearnSkillIndex2 = r.ReadInt32(), LearnSkillLevel2 = r.ReadByte(), LearnSkillIndex3 = r.ReadInt32(), LearnSkillLevel3 = r.ReadByte(), LearnItemIndex1 = r.ReadInt32(), LearnItemCount1 = r.ReadInt32(), LearnItemIndex2 = r.ReadInt32(), LearnItemCount2 = r.ReadInt32(), LearnItemIndex3 = r.ReadInt32(), LearnItemCount3 = r.ReadInt32(), LearnSTR = r.ReadInt32(), LearnDEX = r.ReadInt32(), LearnINT = r.ReadInt32(), LearnCON = r.ReadInt32(), AppMagicIndex1 = r.ReadInt32(), AppMagicLevel1 = r.ReadByte(), AppMagicIndex2 = r.ReadInt32(), AppMagicLevel2 = r.ReadByte(), AppMagicIndex3 = r.ReadInt32(), AppMagicLevel3 = r.ReadByte(), MagicIndex1 = r.ReadInt32(), MagicLevel1 = r.ReadByte(), MagicIndex2 = r.ReadInt32(), MagicLevel2 = r.ReadByte(), MagicIndex3 = r.ReadInt32(), MagicLevel3 = r.ReadByte(), LearnGP = r.ReadInt32(), AttackSubType = r.ReadByte(), AttackPower = r.ReadByte(), DefenceSubType = r.ReadByte(), DefencePower = r.ReadByte(), TargetNum = r.ReadInt32() });
+
+                    }
+
+                    skill.SkillLevels = levels.ToArray();
+                    lodList.Add(skill);
+                }
+            }
+            GC.Collect();
+            return lodList;
+        }
+
+ 
+        /// <summary>
+        /// Writes skills.lod with the header, then each skill's fields in the same order ReadSkills
+        /// reads them.
+        /// </summary>
+        public static void SaveSkills(string path, List<SkillsLod> values)
+        {
+            using (BinaryWriter w = new BinaryWriter(File.Create(path)))
+            {
+                var eng = Encoding.GetEncoding("windows-1251");
+
+               // The header is the largest Index, not the number of skills.
+               w.Write(values.Select(p => p.Index).DefaultIfEmpty().Max());
+
+                foreach (var skill in values)
+                {
+                    w.Write(skill.Index);
+                    w.Write(skill.Job);
+                    w.Write(skill.Job2);
+                    w.Write(skill.PetIndex);
+                    w.Write(skill.Type);
+                    w.Write(skill.Flag);
+                    w.Write(skill.SorcererFlag);
+                    w.Write((byte)skill.SkillLevels.Length);
+
+                    w.Write(skill.AppRange);
+                    w.Write(skill.FireRange);
+                    w.Write(skill.FireRange2);
+                    w.Write(skill.TargetType);
+                    w.Write(skill.UseState);
+                    w.Write(skill.UseWeaponType0);
+                    w.Write(skill.UseWeaponType1);
+                    w.Write(skill.UseMagicIndex1);
+                    w.Write(skill.UseMagicLevel1);
+                    w.Write(skill.UseMagicIndex2);
+                    w.Write(skill.UseMagicLevel2);
+                    w.Write(skill.UseMagicIndex3);
+                    w.Write(skill.UseMagicLevel3);
+                    w.Write(skill.SoulConsum);
+                    w.Write(skill.AppState);
+                    w.Write(skill.ReadyTime);
+                    w.Write(skill.StillTime);
+                    w.Write(skill.FireTime);
+                    w.Write(skill.ReuseTime);
+                    w.Write((byte)skill.A_ReadyAnimation.Length);
+                    w.Write(eng.GetBytes(skill.A_ReadyAnimation));
+                    w.Write((byte)skill.A_ReadyEffect.Length);
+                    w.Write(eng.GetBytes(skill.A_ReadyEffect));
+                    w.Write((byte)skill.A_StillAnimation.Length);
+                    w.Write(eng.GetBytes(skill.A_StillAnimation));
+                    w.Write((byte)skill.A_FireAnimation.Length);
+                    w.Write(eng.GetBytes(skill.A_FireAnimation));
+                    w.Write((byte)skill.A_FireEffect1.Length);
+                    w.Write(eng.GetBytes(skill.A_FireEffect1));
+                    w.Write((byte)skill.A_FireEffect2.Length);
+                    w.Write(eng.GetBytes(skill.A_FireEffect2));
+                    w.Write((byte)skill.A_FireEffect3.Length);
+                    w.Write(eng.GetBytes(skill.A_FireEffect3));
+                    w.Write(skill.A_FireObjectType);
+                    w.Write(skill.A_FireObjectSpeed);
+                    w.Write(skill.A_FireObjectX);
+                    w.Write(skill.A_FireObjectZ);
+                    w.Write(skill.A_FireObjectH);
+                    w.Write(skill.A_FireObjectCoord);
+                    w.Write(skill.A_FireObjectDelayCount);
+                    w.Write(skill.A_FireObjectDelay0);
+                    w.Write(skill.A_FireObjectDelay1);
+                    w.Write(skill.A_FireObjectDelay2);
+                    w.Write(skill.A_FireObjectDelay3);
+                    w.Write(skill.A_FireDestAnimation);
+                    w.Write((byte)skill.B_ReadyAnimation.Length);
+                    w.Write(eng.GetBytes(skill.B_ReadyAnimation));
+                    w.Write((byte)skill.B_ReadyEffect.Length);
+                    w.Write(eng.GetBytes(skill.B_ReadyEffect));
+                    w.Write((byte)skill.B_StillAnimation.Length);
+                    w.Write(eng.GetBytes(skill.B_StillAnimation));
+                    w.Write((byte)skill.B_FireAnimation.Length);
+                    w.Write(eng.GetBytes(skill.B_FireAnimation));
+                    w.Write((byte)skill.B_FireEffect1.Length);
+                    w.Write(eng.GetBytes(skill.B_FireEffect1));
+                    w.Write((byte)skill.B_FireEffect2.Length);
+                    w.Write(eng.GetBytes(skill.B_FireEffect2));
+                    w.Write((byte)skill.B_FireEffect3.Length);
+                    w.Write(eng.GetBytes(skill.B_FireEffect3));
+                    w.Write(skill.B_FireObjectType);
+                    w.Write(skill.B_FireObjectSpeed);
+                    w.Write(skill.B_FireObjectX);
+                    w.Write(skill.B_FireObjectZ);
+                    w.Write(skill.B_FireObjectH);
+                    w.Write(skill.B_FireObjectCoord);
+                    w.Write(skill.B_FireObjectDelayCount);
+                    w.Write(skill.B_FireObjectDelay0);
+                    w.Write(skill.B_FireObjectDelay1);
+                    w.Write(skill.B_FireObjectDelay2);
+                    w.Write(skill.B_FireObjectDelay3);
+                    w.Write(skill.B_FireDestAnimation);
+                    w.Write((byte)skill.ExtraEffect.Length);
+                    w.Write(eng.GetBytes(skill.ExtraEffect));
+                    w.Write(skill.IconId);
+                    w.Write(skill.IconRow);
+                    w.Write(skill.IconCol);
+
+
+
+                    // Level blocks are written in array order. ReadSkills rebuilds the array in
+                    // file order, so a level's position is its level number.
+                    foreach (var level in skill.SkillLevels)
+                    {
+
+
+                        w.Write(level.NeedHP);
+                        w.Write(level.NeedMP);
+                        w.Write(level.NeedGP);
+                        w.Write(level.DurationTime);
+                        w.Write(level.DummyPower);
+                        w.Write(level.NeedItemIndex1);
+                        w.Write(level.NeedItemCount1);
+                        w.Write(level.NeedItemIndex2);
+                        w.Write(level.NeedItemCount2);
+                        w.Write(level.LearnLevel);
+                        w.Write(level.LearnSP);
+                        w.Write(level.LearnSkillIndex1);
+                        w.Write(level.LearnSkillLevel1);
+                        w.Write(level.LearnSkillIndex2);
+                        w.Write(level.LearnSkillLevel2);
+                        w.Write(level.LearnSkillIndex3);
+                        w.Write(level.LearnSkillLevel3);
+                        w.Write(level.LearnItemIndex1);
+                        w.Write(level.LearnItemCount1);
+                        w.Write(level.LearnItemIndex2);
+                        w.Write(level.LearnItemCount2);
+                        w.Write(level.LearnItemIndex3);
+                        w.Write(level.LearnItemCount3);
+                        w.Write(level.LearnSTR);
+                        w.Write(level.LearnDEX);
+                        w.Write(level.LearnINT);
+                        w.Write(level.LearnCON);
+                        w.Write(level.AppMagicIndex1);
+                        w.Write(level.AppMagicLevel1);
+                        w.Write(level.AppMagicIndex2);
+                        w.Write(level.AppMagicLevel2);
+                        w.Write(level.AppMagicIndex3);
+                        w.Write(level.AppMagicLevel3);
+                        w.Write(level.MagicIndex1);
+                        w.Write(level.MagicLevel1);
+                        w.Write(level.MagicIndex2);
+                        w.Write(level.MagicLevel2);
+                        w.Write(level.MagicIndex3);
+                        w.Write(level.MagicLevel3);
+                        w.Write(level.LearnGP);
+                        w.Write(level.AttackSubType);
+                        w.Write(level.AttackPower);
+                        w.Write(level.DefenceSubType);
+                        w.Write(level.DefencePower);
+                        w.Write(level.TargetNum);
+                    }
+
+
+                }
+            }
+            GC.Collect();
+        }
+
+
+        /// <summary>
+        /// Turns a file name into its enum value. For example, "itemAll.lod" becomes ITEMALL, and
+        /// "item_exchange.lod" becomes ITEM_EXCHANGE. A name with no matching member makes
+        /// Enum.Parse throw ArgumentException.
+        /// </summary>
+        public static LodFile GetFileTypeByName(string name)
+        {
+            return (LodFile)Enum.Parse(typeof(LodFile), name.Replace(".lod", "").ToUpper());
+        }
+
+        public static string GetFileNameByType(LodFile type)
+        {
+            // The returned names keep their mixed case, such as "JewelCompos.lod".
+            // GetFileTypeByName upper-cases them again, so the round trip works.
+            switch (type)
+            {
+                case LodFile.ACTIONS: return "actions.lod";
+                case LodFile.AFFINITY: return "affinity.lod";
+                case LodFile.BIGPET: return "bigpet.lod";
+                case LodFile.CATALOG: return "catalog.lod";
+                case LodFile.COMBO: return "combo.lod";
+                case LodFile.ITEM_EXCHANGE: return "item_exchange.lod";
+                case LodFile.ITEMALL: return "itemAll.lod";
+                case LodFile.ITEMCOLLECTION: return "itemCollection.lod";
+                case LodFile.ITEMFORTUNE: return "itemFortune.lod";
+                case LodFile.JEWELCOMPOS: return "JewelCompos.lod";
+                case LodFile.MOBALL: return "mobAll.lod";
+                case LodFile.MOBHELP: return "mobhelp.lod";
+                case LodFile.MOONSTONE: return "moonstone.lod";
+                case LodFile.NOTICE: return "notice.lod";
+                case LodFile.NPCHELP: return "npchelp.lod";
+                case LodFile.OPTION: return "option.lod";
+                case LodFile.QUESTALL: return "questAll.lod";
+                case LodFile.RAIDOBJECTLIST: return "raidobjectlist.lod";
+                case LodFile.RAREOPTION: return "rareoption.lod";
+                case LodFile.SETITEMALL: return "setItemALL.lod";
+                case LodFile.SHOPALL: return "shopAll.lod";
+                case LodFile.SKILLS: return "skills.lod";
+                case LodFile.SMC: return "smc.lod";
+                case LodFile.SSKILL: return "sskill.lod";
+                case LodFile.TITLETOOL: return "titletool.lod";
+                case LodFile.ZONEFLAG: return "ZoneFlag.lod";
+
+                // Enum values that are not listed give an empty name instead of throwing.
+                default: return "";
+            }
         }
     }
 }
