@@ -5,8 +5,7 @@ using System.Data;
 namespace Torvorio.DATA_DB
 {
     /// <summary>
-    /// Holds one t_npc_regen_cube row; the lookup filters on a_index although the parameter has a
-    /// combo-style name.
+    /// Holds one t_npc_regen_cube row, looked up by a_index.
     /// </summary>
     public class t_npc_regen_cube
     {
@@ -22,9 +21,9 @@ namespace Torvorio.DATA_DB
         /// <summary>
         /// No match leaves the previous property values and an empty Dt.
         /// </summary>
-        public void BuscarxID(Int32 t_npc_regen_combo_a_missioncase_idx)
+        public void BuscarxID(Int32 t_npc_regen_cube_a_index)
         {
-            Dt = cnn.Consulta(string.Format("Select * from t_npc_regen_cube where a_index = {0}", t_npc_regen_combo_a_missioncase_idx));
+            Dt = cnn.Consulta(string.Format("Select * from t_npc_regen_cube where a_index = {0}", t_npc_regen_cube_a_index));
             if (Dt.Rows.Count > 0)
             {
                 FilaActual = 0;

@@ -25,9 +25,9 @@ namespace Torvorio.DATA_DB
         /// The argument is matched against a_index; only the first matching row fills the
         /// properties.
         /// </summary>
-        public void BuscarxID(Int32 t_npc_regen_combo_a_missioncase_idx)
+        public void BuscarxID(Int32 t_npc_regen_raid_a_index)
         {
-            Dt = cnn.Consulta(string.Format("Select * from t_npc_regen_raid where a_index = {0}", t_npc_regen_combo_a_missioncase_idx));
+            Dt = cnn.Consulta(string.Format("Select * from t_npc_regen_raid where a_index = {0}", t_npc_regen_raid_a_index));
             if (Dt.Rows.Count > 0)
             {
                 FilaActual = 0;
