@@ -11,9 +11,6 @@ namespace Torvorio.DATA_DB
     /// </summary>
     public class t_skilllevel
     {        
-        /// <summary>
-        /// This shared connection is used by BuscarID. BuscarLvl creates its own.
-        /// </summary>
         Coneccion cnn = new Coneccion(true);
 
         public int t_skilllevel_a_index { get; set; }
@@ -147,9 +144,6 @@ namespace Torvorio.DATA_DB
         /// </summary>
         public void BuscarLvl(int t_skilllevel_a_level)
         {
-            // This local connection hides the cnn field for the rest of this method, so the query
-            // runs on a new Coneccion rather than the shared one.
-            DATA_CNN.Coneccion cnn = new DATA_CNN.Coneccion(true);
             Dt = cnn.Consulta(string.Format("Select * from t_skilllevel where a_level= {0}", t_skilllevel_a_level));
             if (Dt.Rows.Count > 0)
             {
