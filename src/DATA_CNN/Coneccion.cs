@@ -213,7 +213,6 @@ namespace Torvorio.DATA_CNN
             // Requires a prior successful Connect; _conn is null otherwise. The result is also
             // kept in dt until the next call.
             _conn.Open();
-            MySqlCommand cmd = new MySqlCommand(strQuery, _conn);
             MySqlDataAdapter da = new MySqlDataAdapter(strQuery, _conn);
             _dt = new DataTable();
             try

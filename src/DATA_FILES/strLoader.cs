@@ -81,7 +81,6 @@ namespace Torvorio.DATA_FILES
                 // makes Enum.Parse throw.
                 String _ftype = file.Name.Replace("str","")
                                          .Replace("_us.lod", "").ToLower();
-                Encoding win1251 = Encoding.GetEncoding("windows-1251");
                 StrFileType type = 
                    (StrFileType)Enum.Parse(typeof(StrFileType), _ftype.ToUpper());
                 List<StrModel>list =  LoadStringFile(type, file.FullName);
